@@ -9,7 +9,7 @@ namespace Telvovio.Iszr.Server
 		public string FullResponseText { get; set; }
 
 		/// <summary>Nastala chyba v metodice a při odesílání žádosti. Uživatelská chyba</summary>
-		public GIszrSOAPException(string fullResponseText, int code, int resourceCode, object[] parameters)
+		public GIszrSOAPException(string fullResponseText, int code, int resourceCode, params object[] parameters)
 			: base(code, resourceCode, parameters)
 		{
 			// Keeps the whole response text alongside the error code, so the reply can still be

@@ -2,7 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Diagnostics;
-using Database;
+using Telvovio.Support.Database;
 using Telvovio.General;
 using Telvovio.General.ApplicationServer;
 using Telvovio.General.GeneratedBy;

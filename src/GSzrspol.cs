@@ -10,7 +10,7 @@ using System.Data;
 
 namespace Telvovio.Iszr.Server
 {
-	public class GSzrspol : GAppLogic, IGSzrspol, GeneratedBy.GALServerGenerator482
+	public class GSzrspol : GAppLogic, IGSzrspol, GALServerGenerator482
 
 	{
         protected string m_sErrInfoTxt = "";

@@ -1,11 +1,8 @@
 using Telvovio.General;
-using Telvovio.Iszr.Connection;
 using Telvovio.Support.Database;
 using Telvovio.Iszr.Interface;
-using System.Data.OleDb;
 using System.Xml.Serialization;
 using Telvovio.General.ApplicationInterface;
-using Telvovio.Support.Database.TelvovioOleDb;
 
 namespace Telvovio.Iszr.Server
 {
