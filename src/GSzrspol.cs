@@ -88,7 +88,7 @@ namespace Telvovio.Iszr.Server
         {
             int ret = 0;
             if (ais == null || ais.IsNull) ais = SharedLogic.GetIszrAis(false);
-            if (ais == null || ais.IsNull) new GArgumentNullException(24700028);
+            if (ais == null || ais.IsNull) throw new GArgumentNullException(24700028);
 
             GSzrsagr szrsagr = new GSzrsagr();
             GSzrsagrDataSet ds = szrsagr.GetSzrsagrList(new GFilter<FilterSzrsagr>[] { new GFilter<FilterSzrsagr>(FilterSzrsagr.Agenda, OperatorEnum.Equal, agenda) }, false);

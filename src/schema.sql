@@ -12,9 +12,10 @@ CREATE TABLE vas.szrcslu (
     typ_sluzby_txt varchar(254)
 );
 
--- one row per request sent to the registry
+-- one row per request sent to the registry (a request info reused from the configuration
+-- repeats its agenda_zadost_id, so it is not a key)
 CREATE TABLE vas.szrsreq (
-    agenda_zadost_id  varchar(36) PRIMARY KEY,
+    agenda_zadost_id  varchar(36) NOT NULL,
     cas_zadosti       timestamp,
     agenda            varchar(20),
     agendova_role     varchar(20),
@@ -40,6 +41,7 @@ CREATE TABLE vas.szrsreq (
     dat_zmena         timestamp,
     zmenu_prov        integer
 );
+CREATE INDEX szrsreq_agenda_zadost_id ON vas.szrsreq (agenda_zadost_id);
 
 -- the result details of a request's response
 CREATE TABLE vas.szrdreq (
@@ -49,9 +51,9 @@ CREATE TABLE vas.szrdreq (
     vysledek_popis   text,
     vysledek_typ     varchar(20),
     prijemce         varchar(254),
-    puvodce          varchar(254),
-    PRIMARY KEY (agenda_zadost_id, por_cislo)
+    puvodce          varchar(254)
 );
+CREATE INDEX szrdreq_agenda_zadost_id ON vas.szrdreq (agenda_zadost_id, por_cislo);
 
 -- agendas
 CREATE TABLE vas.szrsage (
