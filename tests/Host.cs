@@ -38,7 +38,8 @@ namespace Telvovio.Iszr.Tests
         {
             GHost.Session = new GSessionInfo { IxsLpc = "L42", NazevRef = " Novák Jan ", LoginWin = "DOM\\novak", IxsZmp = 7 };
             GHost.Faze = "TEST";
-            Execute("TRUNCATE vas.szrsreq, vas.szrdreq, vas.szrsage, vas.szrsagr, vas.szrsaro, vas.szrspol, vas.szrctrg, vas.szrcslu, vas.ginparam, vas.ginszmp, vas.ginspod CASCADE; UPDATE vas.gindbver SET major = 390, minor = 1, build = 0");
+            GHost.GinisPath = "";
+            Execute("TRUNCATE vas.szrsreq, vas.szrdreq, vas.szrsage, vas.szrsagr, vas.szrsaro, vas.szrspol, vas.szrctrg, vas.szrcslu, vas.ginparam, vas.ginszmp, vas.ginspod, vas.ginllog CASCADE; UPDATE vas.gindbver SET major = 390, minor = 1, build = 0");
             Execute(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "example.sql")));
             SetParameter("IszrUrl", Registry.Url);
             SetParameter("gin_iszr_logws", LogDirectory + "/@(faze)");
