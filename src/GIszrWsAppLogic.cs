@@ -40,12 +40,12 @@ namespace Telvovio.Iszr.Server
 
         /// <summary>
         /// Children share the same configuration and call-log objects, not copies, so later changes
-        /// to them show up in every child.
+        /// to them show up in every child. Without a configuration the child builds its own.
         /// </summary>
         protected T CreateChildLogic<T>() where T : GIszrWsAppLogic, new()
         {
             var logic = new T();
-            ((GIszrWsAppLogic)logic).SetConfig(IszrConfig);
+            if (IszrConfig != null) ((GIszrWsAppLogic)logic).SetConfig(IszrConfig);
             ((GIszrWsAppLogic)logic).SetCallLogConfig(IszrCallLogConfig);
 
             return logic;

@@ -38,7 +38,7 @@ namespace Telvovio.Iszr.Tests
             config.ForceSyncMode = new List<string> { "E100" };
             Host.Handler<GIszrRuianCtiAdresu2>(config).IszrRuianCtiAdresu2(new RuianCtiAdresu2Type());
 
-            IszrAsyncOdpovedZFrontyResponseTypeGINIS queue = ReadQueue(config);
+            IszrAsyncOdpovedZFrontyResponseTypeGINIS queue = ((IGIszrAsyncOdpovedZFrontyGINIS)new GIszrAsyncOdpovedZFrontyGINIS()).IszrAsyncOdpovedZFrontyParsed(new IszrAsyncOdpovedZFrontyType());
 
             Assert.Equal(VysledekKodType.Item0, accepted.OdpovedInfo.Status.VysledekKod);
             Assert.Equal(new[] { typeof(RobCtiAifoResponseType), typeof(RuianCtiAdresu2ResponseType) }, queue.ObjectResults.Select(o => o.GetType()));
