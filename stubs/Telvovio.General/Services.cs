@@ -5,6 +5,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 using Telvovio.General.ApplicationInterface;
@@ -49,7 +50,8 @@ namespace Telvovio.General
             {
                 using (X509Store store = new X509Store(StoreName.My, location))
                 {
-                    store.Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
+                    try { store.Open(OpenFlags.ReadOnly); }
+                    catch (CryptographicException) { continue; } // no such store here (on Unix, the machine's)
                     X509Certificate2Collection found = store.Certificates.Find(X509FindType.FindByThumbprint, hash.Replace(" ", ""), false);
                     if (found.Count > 0)
                         return found[0];

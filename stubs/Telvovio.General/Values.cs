@@ -45,7 +45,7 @@ namespace Telvovio.General
         public override string ToString() => Value ?? "";
     }
 
-    /// <summary>Whole-number value that can be Null; the concrete types declare their operators through Compare.</summary>
+    /// <summary>Whole-number value that can be Null; the concrete types declare their operators with Same.</summary>
     public abstract class GNumber
     {
         public long? Number { get; }
