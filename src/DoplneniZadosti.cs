@@ -49,9 +49,9 @@ namespace Telvovio.Iszr.Server
 			}
 			if (zadostAbstract1.ZadostInfo == null)
 			{
-				// The request info object from the configuration is assigned, not copied, so the
-				// ID and time written below land on that configured object.
-				zadostAbstract1.ZadostInfo = config.ISZR_ZadostInfoIszr;
+				// A copy of the configured request info is assigned, so the ID and time written
+				// below stay with this request and the configured object is left as it was.
+				zadostAbstract1.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
 			string text;
 			if (((ZadostInfoType)zadostAbstract1.ZadostInfo).AgendaZadostId == null)
@@ -75,7 +75,7 @@ namespace Telvovio.Iszr.Server
 		{
 			if (zadostAbstract2.ZadostInfo == null)
 			{
-				zadostAbstract2.ZadostInfo = config.ISZR_ZadostInfoIszr;
+				zadostAbstract2.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
 			string text;
 			if (((ZadostInfoType)zadostAbstract2.ZadostInfo).AgendaZadostId == null)
@@ -98,7 +98,7 @@ namespace Telvovio.Iszr.Server
 		{
 			if (zadostAbstract.ZadostInfo == null)
 			{
-				zadostAbstract.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr;
+				zadostAbstract.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr.Copy();
 			}
 			string text;
 			if (zadostAbstract.ZadostInfo.AgendaZadostId == null)
@@ -121,7 +121,7 @@ namespace Telvovio.Iszr.Server
 		{
 			if (zadostAbstractType.ZadostInfo == null)
 			{
-				zadostAbstractType.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr;
+				zadostAbstractType.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr.Copy();
 			}
 			string text;
 			if (zadostAbstractType.ZadostInfo.AgendaZadostId == null)

@@ -113,12 +113,13 @@ namespace Telvovio.Iszr.Server
             {
                 Logger.Debug((GLogString)"ZadostInfo.Ais={ais}", new object[] { ais });
 
-                // A client is created once per system number and keeps the JournalID current at
-                // that moment. Later calls reuse it even after JournalID has been replaced.
+                // A client is created once per system number; each call hands it the JournalID of
+                // the request being sent.
                 if (!this.IszrSoapClientPool.ContainsKey(ais))
                 {
                     this.IszrSoapClientPool.Add(ais, IszrSoapClientFactory(GetAISBindingRuleByRequest(ais)));
                 }
+                this.IszrSoapClientPool[ais].JournalID = this.JournalID;
 
                 Logger.Debug((GLogString)"FindIszrSoapClientByAIS: POOLED CLIENT", new object[0]);
                 return this.IszrSoapClientPool[ais];

@@ -20,7 +20,7 @@ namespace Telvovio.Iszr.Server
     internal sealed class GIszrSoapClient
     {
         private readonly ISZRConfiguration.AISBindingRule BindingRule;
-        private readonly IGExternalLogicJournalID         JournalID;
+        internal IGExternalLogicJournalID                 JournalID;
 
         private static readonly IGLogger Logger = GLogManager.CurrentClassLogger();
 
@@ -147,8 +147,7 @@ namespace Telvovio.Iszr.Server
             HttpWebRequest httpWebRequest = webReq as HttpWebRequest;
             if (httpWebRequest != null)
             {
-                // A null rule is not treated as default here, so AddBindingRule runs and
-                // dereferences it.
+                // A null rule counts as the default one, so no binding rule is added for it.
                 if (!IsDefaultBindingRule(BindingRule))
                 {
                     Logger.Debug("Trying to add binding-rule [{url}] [{BindingRule}] OK", url, BindingRule);
@@ -218,7 +217,7 @@ namespace Telvovio.Iszr.Server
         }
 
         private bool IsDefaultBindingRule(ISZRConfiguration.AISBindingRule bindingRule) =>
-            bindingRule?.IsDefault ?? false;
+            bindingRule?.IsDefault ?? true;
 
         #endregion
     }

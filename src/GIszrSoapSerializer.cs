@@ -99,6 +99,10 @@ namespace Telvovio.Iszr.Server
                     return responseSerialized;
                 }
             }
+            catch (GIszrSOAPException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 // The message gets at most 100 characters of the response plus a count of the

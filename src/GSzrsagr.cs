@@ -67,7 +67,7 @@ namespace Telvovio.Iszr.Server
 
                 if (ra.aktivita == (Int16)100 && ra.aktivita_szrsaro == (Int16)100 && ra.dat_zmena > dat &&
                       ra.seznam_udaju != null && !ra.seznam_udaju.IsNullOrEmpty &&
-                      ra.seznam_udaju.ToString().Trim().Length >= result.ToString().Length)
+                      ra.seznam_udaju.ToString().Trim().Length >= seznamUdajuRob.Length)
                 {
                     result = ra.agendova_role;
                     seznamUdajuRob = ra.seznam_udaju.Trim();

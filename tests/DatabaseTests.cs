@@ -67,6 +67,7 @@ namespace Telvovio.Iszr.Tests
         {
             Host.Execute("UPDATE vas.szrsagr SET dat_zmena = localtimestamp, seznam_udaju = CASE agendova_role WHEN 'CR1001' THEN 'Jmeno Prijmeni' WHEN 'CR1002' THEN 'Jmeno' ELSE 'Jmeno Prijmeni DatumNarozeni' END");
             Host.Execute("UPDATE vas.szrsagr SET dat_zmena = localtimestamp - interval '3 months' WHERE agendova_role = 'CR1003'");
+            Host.Execute("UPDATE vas.szrsagr SET dat_zmena = localtimestamp + interval '1 minute', seznam_udaju = 'Prijmeni' WHERE agendova_role = 'CR1002'");
             IGSzrsagr logic = new GSzrsagr();
 
             Assert.Equal("CR1001", (string)logic.GetRoleProOvereniVRob("A1001", out string seznam));

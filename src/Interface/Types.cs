@@ -24,7 +24,10 @@ namespace Telvovio.Iszr.Interface
         public int PrioritaAis { get; set; }
     }
 
-    public class ZadostInfoIszrType : ZadostInfoType { }
+    public class ZadostInfoIszrType : ZadostInfoType
+    {
+        public ZadostInfoIszrType Copy() => (ZadostInfoIszrType)MemberwiseClone();
+    }
 
     public class AutorizaceType1
     {
