@@ -23,10 +23,7 @@ namespace Telvovio.Iszr.Server
         /// </summary>
         public RobCtiZmenyResponseType IszrRobCtiZmeny(RobCtiZmenyType parametry)
         {
-            // The cast repeats the second type argument of SendSOAPRequest. If either the generic
-            // arguments or the cast are changed without the other, a mismatch shows up only at run
-            // time as an InvalidCastException, not at compile time.
-            return (RobCtiZmenyResponseType)GetConnectionManager().SendSOAPRequest<RobCtiZmenyType, RobCtiZmenyResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RobCtiZmenyType, RobCtiZmenyResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -44,7 +41,7 @@ namespace Telvovio.Iszr.Server
         /// </summary>
         public RobCtiZmenyZalozResponseType IszrRobCtiZmenyZaloz(RobCtiZmenyZalozType parametry)
         {
-            return (RobCtiZmenyZalozResponseType)GetConnectionManager().SendSOAPRequest<RobCtiZmenyZalozType, RobCtiZmenyZalozResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RobCtiZmenyZalozType, RobCtiZmenyZalozResponseType>(parametry, this);
         }
     }
     [ISZRCode("E102", ISZRWsModeBehavior.readOnly)]
@@ -53,7 +50,7 @@ namespace Telvovio.Iszr.Server
     {
         public RobPoskytnutiJineOsobeResponseType IszrRobPoskytnutiJineOsobe(RobPoskytnutiJineOsobeType parametry)
         {
-            return (RobPoskytnutiJineOsobeResponseType)GetConnectionManager().SendSOAPRequest<RobPoskytnutiJineOsobeType, RobPoskytnutiJineOsobeResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RobPoskytnutiJineOsobeType, RobPoskytnutiJineOsobeResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -72,7 +69,7 @@ namespace Telvovio.Iszr.Server
         /// </summary>
         public IszrReklamujUdajeRobResponseType IszrReklamujUdajeRob(IszrReklamujUdajeRobType parametry)
         {
-            return (IszrReklamujUdajeRobResponseType)GetConnectionManager().SendSOAPRequest<IszrReklamujUdajeRobType, IszrReklamujUdajeRobResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<IszrReklamujUdajeRobType, IszrReklamujUdajeRobResponseType>(parametry, this);
         }
     }
     [ISZRCode("E154", ISZRWsModeBehavior.readOnly)]
@@ -81,7 +78,7 @@ namespace Telvovio.Iszr.Server
     {
         public RobVypisVyuzitiPoskytnutiResponseType IszrRobVypisVyuzitiPoskytnuti(RobVypisVyuzitiPoskytnutiType parametry)
         {
-            return (RobVypisVyuzitiPoskytnutiResponseType)GetConnectionManager().SendSOAPRequest<RobVypisVyuzitiPoskytnutiType, RobVypisVyuzitiPoskytnutiResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RobVypisVyuzitiPoskytnutiType, RobVypisVyuzitiPoskytnutiResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -94,7 +91,7 @@ namespace Telvovio.Iszr.Server
     {
         public RuianCtiAdresu2ResponseType IszrRuianCtiAdresu2(RuianCtiAdresu2Type parametry)
         {
-            return (RuianCtiAdresu2ResponseType)GetConnectionManager().SendSOAPRequest<RuianCtiAdresu2Type, RuianCtiAdresu2ResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RuianCtiAdresu2Type, RuianCtiAdresu2ResponseType>(parametry, this);
         }
     }
     [ISZRCode("E63", ISZRWsModeBehavior.modifyOnly)]
@@ -103,7 +100,7 @@ namespace Telvovio.Iszr.Server
     {
         public IszrReklamujUdajeRosResponseType IszrReklamujUdajeRos(IszrReklamujUdajeRosType parametry)
         {
-            return (IszrReklamujUdajeRosResponseType)GetConnectionManager().SendSOAPRequest<IszrReklamujUdajeRosType, IszrReklamujUdajeRosResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<IszrReklamujUdajeRosType, IszrReklamujUdajeRosResponseType>(parametry, this);
         }
     }
     [ISZRCode("E21", ISZRWsModeBehavior.readOnly)]
@@ -112,7 +109,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiAifoResponseType IszrRosCtiAifo(RosCtiAifoType parametry)
         {
-            return (RosCtiAifoResponseType)GetConnectionManager().SendSOAPRequest<RosCtiAifoType, RosCtiAifoResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiAifoType, RosCtiAifoResponseType>(parametry, this);
         }
     }
     [ISZRCode("E18", ISZRWsModeBehavior.readOnly)]
@@ -121,7 +118,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosVlozOsobuResponseType IszrRosVlozOsobu(RosVlozOsobuType parametry)
         {
-            return (RosVlozOsobuResponseType)GetConnectionManager().SendSOAPRequest<RosVlozOsobuType, RosVlozOsobuResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosVlozOsobuType, RosVlozOsobuResponseType>(parametry, this);
         }
     }
     [ISZRCode("E16", ISZRWsModeBehavior.readOnly)]
@@ -130,7 +127,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosPridelIcoResponseType IszrRosPridelIco(RosPridelIcoType parametry)
         {
-            return (RosPridelIcoResponseType)GetConnectionManager().SendSOAPRequest<RosPridelIcoType, RosPridelIcoResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosPridelIcoType, RosPridelIcoResponseType>(parametry, this);
         }
     }
     [ISZRCode("E20", ISZRWsModeBehavior.readOnly)]
@@ -139,7 +136,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiIcoResponseType IszrRosCtiIco(RosCtiIcoType parametry)
         {
-            return (RosCtiIcoResponseType)GetConnectionManager().SendSOAPRequest<RosCtiIcoType, RosCtiIcoResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiIcoType, RosCtiIcoResponseType>(parametry, this);
         }
     }
     [ISZRCode("E22", ISZRWsModeBehavior.readOnly)]
@@ -148,7 +145,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiPodleUdajuResponseType IszrRosCtiPodleUdaju(RosCtiPodleUdajuType parametry)
         {
-            return (RosCtiPodleUdajuResponseType)GetConnectionManager().SendSOAPRequest<RosCtiPodleUdajuType, RosCtiPodleUdajuResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiPodleUdajuType, RosCtiPodleUdajuResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -161,7 +158,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiSeznamEditoruResponseType IszrRosCtiSeznamEditoru(RosCtiSeznamEditoruType parametry)
         {
-            return (RosCtiSeznamEditoruResponseType)GetConnectionManager().SendSOAPRequest<RosCtiSeznamEditoruType, RosCtiSeznamEditoruResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiSeznamEditoruType, RosCtiSeznamEditoruResponseType>(parametry, this);
         }
     }
     [ISZRCode("E29", ISZRWsModeBehavior.readOnly)]
@@ -170,7 +167,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiSeznamIcoResponseType IszrRosCtiSeznamIco(RosCtiSeznamIcoType parametry)
         {
-            return (RosCtiSeznamIcoResponseType)GetConnectionManager().SendSOAPRequest<RosCtiSeznamIcoType, RosCtiSeznamIcoResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiSeznamIcoType, RosCtiSeznamIcoResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -184,7 +181,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosCtiZmenyResponseType IszrRosCtiZmeny(RosCtiZmenyType parametry)
         {
-            return (RosCtiZmenyResponseType)GetConnectionManager().SendSOAPRequest<RosCtiZmenyType, RosCtiZmenyResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosCtiZmenyType, RosCtiZmenyResponseType>(parametry, this);
         }
     }
     [ISZRCode("E30", ISZRWsModeBehavior.readOnly)]
@@ -193,7 +190,7 @@ namespace Telvovio.Iszr.Server
     {
         public RosVypisVyuzitiResponseType IszrRosVypisVyuziti(RosVypisVyuzitiType parametry)
         {
-            return (RosVypisVyuzitiResponseType)GetConnectionManager().SendSOAPRequest<RosVypisVyuzitiType, RosVypisVyuzitiResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RosVypisVyuzitiType, RosVypisVyuzitiResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -206,7 +203,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVymazRozhodnutiResponseType IszrRppVymazRozhodnuti(RppVymazRozhodnutiType parametry)
         {
-            return (RppVymazRozhodnutiResponseType)GetConnectionManager().SendSOAPRequest<RppVymazRozhodnutiType, RppVymazRozhodnutiResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVymazRozhodnutiType, RppVymazRozhodnutiResponseType>(parametry, this);
         }
     }
     [ISZRCode("E115", ISZRWsModeBehavior.modifyOnly)]
@@ -215,7 +212,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVlozRozhodnutiResponseType IszrRppVlozRozhodnuti(RppVlozRozhodnutiType parametry)
         {
-            return (RppVlozRozhodnutiResponseType)GetConnectionManager().SendSOAPRequest<RppVlozRozhodnutiType, RppVlozRozhodnutiResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVlozRozhodnutiType, RppVlozRozhodnutiResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -228,7 +225,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisOpravneniKonzumaceResponseType IszrRppVypisOpravneniKonzumace(RppVypisOpravneniKonzumaceType parametry)
         {
-            return (RppVypisOpravneniKonzumaceResponseType)GetConnectionManager().SendSOAPRequest<RppVypisOpravneniKonzumaceType, RppVypisOpravneniKonzumaceResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisOpravneniKonzumaceType, RppVypisOpravneniKonzumaceResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -241,7 +238,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisAgendu6ResponseType IszrRppVypisAgendu6(RppVypisAgendu6Type parametry)
         {
-            return (RppVypisAgendu6ResponseType)GetConnectionManager().SendSOAPRequest<RppVypisAgendu6Type, RppVypisAgendu6ResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisAgendu6Type, RppVypisAgendu6ResponseType>(parametry, this);
         }
     }
     [ISZRCode("E106", ISZRWsModeBehavior.readOnly)]
@@ -250,7 +247,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisSeznamAgendResponseType IszrRppVypisSeznamAgend(RppVypisSeznamAgendType parametry)
         {
-            return (RppVypisSeznamAgendResponseType)GetConnectionManager().SendSOAPRequest<RppVypisSeznamAgendType, RppVypisSeznamAgendResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisSeznamAgendType, RppVypisSeznamAgendResponseType>(parametry, this);
         }
     }
     [ISZRCode("E120", ISZRWsModeBehavior.readOnly)]
@@ -259,7 +256,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisProcesniModelResponseType IszrRppVypisProcesniModel(RppVypisProcesniModelType parametry)
         {
-            return (RppVypisProcesniModelResponseType)GetConnectionManager().SendSOAPRequest<RppVypisProcesniModelType, RppVypisProcesniModelResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisProcesniModelType, RppVypisProcesniModelResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -272,7 +269,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisOpravneniNaProvedeniSluzbyResponseType IszrRppVypisOpravneniNaProvedeniSluzby(RppVypisOpravneniNaProvedeniSluzbyType parametry)
         {
-            return (RppVypisOpravneniNaProvedeniSluzbyResponseType)GetConnectionManager().SendSOAPRequest<RppVypisOpravneniNaProvedeniSluzbyType, RppVypisOpravneniNaProvedeniSluzbyResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisOpravneniNaProvedeniSluzbyType, RppVypisOpravneniNaProvedeniSluzbyResponseType>(parametry, this);
         }
     }
     [ISZRCode("E107", ISZRWsModeBehavior.readOnly)]
@@ -281,7 +278,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisAgenduResponseType IszrRppVypisAgendu(RppVypisAgenduType parametry)
         {
-            return (RppVypisAgenduResponseType)GetConnectionManager().SendSOAPRequest<RppVypisAgenduType, RppVypisAgenduResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisAgenduType, RppVypisAgenduResponseType>(parametry, this);
         }
     }
     [ISZRCode("E148", ISZRWsModeBehavior.modifyOnly)]
@@ -290,7 +287,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisOpravneniResponseType IszrRppVypisOpravneni(RppVypisOpravneniType parametry)
         {
-            return (RppVypisOpravneniResponseType)GetConnectionManager().SendSOAPRequest<RppVypisOpravneniType, RppVypisOpravneniResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisOpravneniType, RppVypisOpravneniResponseType>(parametry, this);
         }
     }
     [ISZRCode("E112", ISZRWsModeBehavior.readOnly)]
@@ -299,7 +296,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisRozhodnutiResponseType IszrRppVypisRozhodnuti(RppVypisRozhodnutiType parametry)
         {
-            return (RppVypisRozhodnutiResponseType)GetConnectionManager().SendSOAPRequest<RppVypisRozhodnutiType, RppVypisRozhodnutiResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisRozhodnutiType, RppVypisRozhodnutiResponseType>(parametry, this);
         }
     }
     [ISZRCode("E129", ISZRWsModeBehavior.readOnly)]
@@ -308,7 +305,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisSeznamPusobnostiOvmResponseType IszrRppVypisSeznamPusobnostiOvm(RppVypisSeznamPusobnostiOvmType parametry)
         {
-            return (RppVypisSeznamPusobnostiOvmResponseType)GetConnectionManager().SendSOAPRequest<RppVypisSeznamPusobnostiOvmType, RppVypisSeznamPusobnostiOvmResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisSeznamPusobnostiOvmType, RppVypisSeznamPusobnostiOvmResponseType>(parametry, this);
         }
     }
     [ISZRCode("E135", ISZRWsModeBehavior.readOnly)]
@@ -317,7 +314,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisSeznamSluzebResponseType IszrRppVypisSeznamSluzeb(RppVypisSeznamSluzebType parametry)
         {
-            return (RppVypisSeznamSluzebResponseType)GetConnectionManager().SendSOAPRequest<RppVypisSeznamSluzebType, RppVypisSeznamSluzebResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisSeznamSluzebType, RppVypisSeznamSluzebResponseType>(parametry, this);
         }
     }
     /// <summary>
@@ -330,7 +327,7 @@ namespace Telvovio.Iszr.Server
     {
         public RuianSouboryDatResponseType IszrRuianSouboryDat(RuianSouboryDatType parametry)
         {
-            return (RuianSouboryDatResponseType)GetConnectionManager().SendSOAPRequest<RuianSouboryDatType, RuianSouboryDatResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RuianSouboryDatType, RuianSouboryDatResponseType>(parametry, this);
         }
     }
     [ISZRCode("E39", ISZRWsModeBehavior.modifyOnly)]
@@ -339,7 +336,7 @@ namespace Telvovio.Iszr.Server
     {
         public RuianSouboryZmenResponseType IszrRuianSouboryZmen(RuianSouboryZmenType parametry)
         {
-            return (RuianSouboryZmenResponseType)GetConnectionManager().SendSOAPRequest<RuianSouboryZmenType, RuianSouboryZmenResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RuianSouboryZmenType, RuianSouboryZmenResponseType>(parametry, this);
         }
     }
     [ISZRCode("E38", ISZRWsModeBehavior.modifyOnly)]
@@ -348,7 +345,7 @@ namespace Telvovio.Iszr.Server
     {
         public RuianCtiSeznamZmenResponseType IszrRuianCtiSeznamZmen(RuianCtiSeznamZmenType parametry)
         {
-            return (RuianCtiSeznamZmenResponseType)GetConnectionManager().SendSOAPRequest<RuianCtiSeznamZmenType, RuianCtiSeznamZmenResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RuianCtiSeznamZmenType, RuianCtiSeznamZmenResponseType>(parametry, this);
         }
     }
 }

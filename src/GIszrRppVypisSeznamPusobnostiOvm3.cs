@@ -13,7 +13,7 @@ namespace Telvovio.Iszr.Server
     {
         public RppVypisSeznamPusobnostiOvm3ResponseType IszrRppVypisSeznamPusobnostiOvm3(RppVypisSeznamPusobnostiOvm3Type parametry)
         {
-            return (RppVypisSeznamPusobnostiOvm3ResponseType)GetConnectionManager().SendSOAPRequest<RppVypisSeznamPusobnostiOvm3Type, RppVypisSeznamPusobnostiOvm3ResponseType>(parametry, this);
+            return GetConnectionManager().SendSOAPRequest<RppVypisSeznamPusobnostiOvm3Type, RppVypisSeznamPusobnostiOvm3ResponseType>(parametry, this);
         }
     }
 }
