@@ -269,8 +269,8 @@ namespace Telvovio.Iszr.Server
             l_oInsertUpdate.Add("vysledek_sub_kod", vysledekSubKod == null ? GString.Null : vysledekSubKod);
 
             GWhereBuilder l_oWhere = new GWhereBuilder();
-            l_oWhere.Add("agenda_zadost_id", OperatorEnum.Eq, agendaZadostIDFilter);
-            l_oWhere.Add("por_cislo", OperatorEnum.Eq, porCisloFilter);
+            l_oWhere.Add("agenda_zadost_id", OperatorEnum.Equal, agendaZadostIDFilter);
+            l_oWhere.Add("por_cislo", OperatorEnum.Equal, porCisloFilter);
             Telvovio.Support.Database.SQL.Execute("UPDATE vas.szrdreq SET " + l_oInsertUpdate.UpdateSet + " WHERE " + l_oWhere.Where, l_oInsertUpdate.InParams);
         }
     }

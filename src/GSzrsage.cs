@@ -26,7 +26,7 @@ namespace Telvovio.Iszr.Server
             l_oInsertUpdate.Add("s_prist_rob", sPristRob);
             l_oInsertUpdate.AddDZ();
             GWhereBuilder l_oWhere = new GWhereBuilder();
-            l_oWhere.Add("agenda", OperatorEnum.Eq, agenda);
+            l_oWhere.Add("agenda", OperatorEnum.Equal, agenda);
 
             Telvovio.Support.Database.SQL.Execute("UPDATE vas.szrsage SET " + l_oInsertUpdate.UpdateSet + " WHERE " + l_oWhere.Where, l_oInsertUpdate.InParams);
         }
@@ -36,7 +36,7 @@ namespace Telvovio.Iszr.Server
             l_oInsertUpdate.Add("aktivita", aktivita);
             l_oInsertUpdate.AddDZ();
             GWhereBuilder l_oWhere = new GWhereBuilder();
-            l_oWhere.Add("agenda", OperatorEnum.Eq, agenda);
+            l_oWhere.Add("agenda", OperatorEnum.Equal, agenda);
 
             Telvovio.Support.Database.SQL.Execute("UPDATE vas.szrsage SET " + l_oInsertUpdate.UpdateSet + " WHERE " + l_oWhere.Where, l_oInsertUpdate.InParams);
         }

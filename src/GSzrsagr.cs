@@ -55,7 +55,7 @@ namespace Telvovio.Iszr.Server
         {
             GString result = new GString("");
             seznamUdajuRob = "";
-            GFilter<FilterSzrsagr>[] filters = new GFilter<FilterSzrsagr>[] { new GFilter<FilterSzrsagr>(FilterSzrsagr.Agenda, OperatorEnum.Equals, agenda) };
+            GFilter<FilterSzrsagr>[] filters = new GFilter<FilterSzrsagr>[] { new GFilter<FilterSzrsagr>(FilterSzrsagr.Agenda, OperatorEnum.Equal, agenda) };
             GSzrsagrDataSet vysledek = Trans_GetSzrsagrList(filters);
             GDataView dataView = new GDataView(vysledek.Seznam);
             dataView.Sort = " dat_zmena asc "; //Seradi podle data zmeny, kvuli tomu, aby dalsi znacka byla prekryta vetsi
@@ -96,8 +96,8 @@ namespace Telvovio.Iszr.Server
             updBuilder.AddDZ();
 
             GWhereBuilder whereBuilder = new GWhereBuilder();
-            whereBuilder.Add("agenda", OperatorEnum.Equals, agenda);
-            whereBuilder.Add("agendova_role", OperatorEnum.Equals, agendovaRole);
+            whereBuilder.Add("agenda", OperatorEnum.Equal, agenda);
+            whereBuilder.Add("agendova_role", OperatorEnum.Equal, agendovaRole);
 
             SQL.Execute("UPDATE vas.szrsagr SET " + updBuilder.UpdateSet + " WHERE " + whereBuilder.Where, updBuilder.InParams);
         }
@@ -121,8 +121,8 @@ namespace Telvovio.Iszr.Server
             updBuilder.AddDZ();
 
             GWhereBuilder whereBuilder = new GWhereBuilder();
-            whereBuilder.Add("agenda", OperatorEnum.Equals, agenda);
-            whereBuilder.Add("agendova_role", OperatorEnum.Equals, agendovaRole);
+            whereBuilder.Add("agenda", OperatorEnum.Equal, agenda);
+            whereBuilder.Add("agendova_role", OperatorEnum.Equal, agendovaRole);
 
             SQL.Execute("UPDATE vas.szrsagr SET " + updBuilder.UpdateSet + " WHERE " + whereBuilder.Where, updBuilder.InParams);
         }
@@ -143,8 +143,8 @@ namespace Telvovio.Iszr.Server
             updBuilder.AddDZ();
 
             GWhereBuilder whereBuilder = new GWhereBuilder();
-            whereBuilder.Add("agenda", OperatorEnum.Equals, agenda);
-            whereBuilder.Add("agendova_role", OperatorEnum.Equals, agendovaRole);
+            whereBuilder.Add("agenda", OperatorEnum.Equal, agenda);
+            whereBuilder.Add("agendova_role", OperatorEnum.Equal, agendovaRole);
 
             SQL.Execute("UPDATE vas.szrsagr SET " + updBuilder.UpdateSet + " WHERE " + whereBuilder.Where, updBuilder.InParams);
         }
@@ -165,7 +165,7 @@ namespace Telvovio.Iszr.Server
             updBuilder.AddDZ();
 
             GWhereBuilder whereBuilder = new GWhereBuilder();
-            whereBuilder.Add("agendova_role", OperatorEnum.Equals, agendovaRole);
+            whereBuilder.Add("agendova_role", OperatorEnum.Equal, agendovaRole);
 
             SQL.Execute("UPDATE vas.szrsaro SET " + updBuilder.UpdateSet + " WHERE " + whereBuilder.Where, updBuilder.InParams);
         }

@@ -123,7 +123,7 @@ namespace Telvovio.Iszr.Server
             aParamBuilder.AddDZ();
             GWhereBuilder wBuilder = new GWhereBuilder();
 
-            wBuilder.Add("agenda_zadost_id", OperatorEnum.equal, agendaZadostIDFilter);
+            wBuilder.Add("agenda_zadost_id", OperatorEnum.Equal, agendaZadostIDFilter);
 
             Database.SQL.Execute("UPDATE vas.szrsreq SET " + aParamBuilder.UpdateSet + " WHERE " + wBuilder.Where, aParamBuilder.InParams);
         }

@@ -162,9 +162,6 @@ namespace Telvovio.General.ApplicationServer
     public enum OperatorEnum
     {
         Equal,
-        equal = Equal,
-        Eq = Equal,
-        Equals = Equal,
     }
 
     public sealed class GFilter<T> where T : Enum
