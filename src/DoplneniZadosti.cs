@@ -18,10 +18,10 @@ namespace Telvovio.Iszr.Server
 				// they would fall into the generic branch and skip their own defaults.
 				switch (zadostAbstractObject)
 				{
-					case IszrAsyncOdpovedZFrontyType zadostAbstract1:
-						return DoplnZadost_IszrAsyncOdpovedZFrontyType(zadostAbstract1, config, appLogic);
-					case IszrZadostAsyncAbstractType zadostAbstract2:
-						return DoplnZadost_IszrZadostAsyncAbstractType(zadostAbstract2, config);
+					case IszrAsyncOdpovedZFrontyType zadostZFronty:
+						return DoplnZadost_IszrAsyncOdpovedZFrontyType(zadostZFronty, config, appLogic);
+					case IszrZadostAsyncAbstractType zadostAsync:
+						return DoplnZadost_IszrZadostAsyncAbstractType(zadostAsync, config);
 					case ZadostAbstractType2 zadostAbstractType:
 						return DoplnZadost_ZadostAbstractType2(zadostAbstractType, config);
 					case ZadostAbstractType zadostAbstract:
@@ -39,105 +39,105 @@ namespace Telvovio.Iszr.Server
 			}
 		}
 
-		private static string DoplnZadost_IszrAsyncOdpovedZFrontyType(IszrAsyncOdpovedZFrontyType zadostAbstract1, ISZRConfiguration config, GIszrWsAppLogic appLogic)
+		private static string DoplnZadost_IszrAsyncOdpovedZFrontyType(IszrAsyncOdpovedZFrontyType zadostZFronty, ISZRConfiguration config, GIszrWsAppLogic appLogic)
 		{
 			// The service code is taken from the calling logic only when absent, so an explicit
 			// code wins.
-			if (zadostAbstract1.KodAsyncSluzby == null)
+			if (zadostZFronty.KodAsyncSluzby == null)
 			{
-				zadostAbstract1.KodAsyncSluzby = appLogic.GetISZRWsCode();
+				zadostZFronty.KodAsyncSluzby = appLogic.GetISZRWsCode();
 			}
-			if (zadostAbstract1.ZadostInfo == null)
+			if (zadostZFronty.ZadostInfo == null)
 			{
 				// A copy of the configured request info is assigned, so the ID and time written
 				// below stay with this request and the configured object is left as it was.
-				zadostAbstract1.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
+				zadostZFronty.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
-			string text;
-			if (((ZadostInfoType)zadostAbstract1.ZadostInfo).AgendaZadostId == null)
+			string agendaZadostId;
+			if (zadostZFronty.ZadostInfo.AgendaZadostId == null)
 			{
-				text = GenerateAgendaZadostID();
-				((ZadostInfoType)zadostAbstract1.ZadostInfo).AgendaZadostId = text;
+				agendaZadostId = GenerateAgendaZadostID();
+				zadostZFronty.ZadostInfo.AgendaZadostId = agendaZadostId;
 			}
 			else
 			{
-				text = ((ZadostInfoType)zadostAbstract1.ZadostInfo).AgendaZadostId;
+				agendaZadostId = zadostZFronty.ZadostInfo.AgendaZadostId;
 			}
 			// DateTime.MinValue marks an unset time. Local time is used, not UTC.
-			if (zadostAbstract1.ZadostInfo != null && ((ZadostInfoType)zadostAbstract1.ZadostInfo).CasZadosti == DateTime.MinValue)
+			if (zadostZFronty.ZadostInfo != null && zadostZFronty.ZadostInfo.CasZadosti == DateTime.MinValue)
 			{
-				((ZadostInfoType)zadostAbstract1.ZadostInfo).CasZadosti = DateTime.Now;
+				zadostZFronty.ZadostInfo.CasZadosti = DateTime.Now;
 			}
-			return text;
+			return agendaZadostId;
 		}
 
-		private static string DoplnZadost_IszrZadostAsyncAbstractType(IszrZadostAsyncAbstractType zadostAbstract2, ISZRConfiguration config)
+		private static string DoplnZadost_IszrZadostAsyncAbstractType(IszrZadostAsyncAbstractType zadostAsync, ISZRConfiguration config)
 		{
-			if (zadostAbstract2.ZadostInfo == null)
+			if (zadostAsync.ZadostInfo == null)
 			{
-				zadostAbstract2.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
+				zadostAsync.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
-			string text;
-			if (((ZadostInfoType)zadostAbstract2.ZadostInfo).AgendaZadostId == null)
+			string agendaZadostId;
+			if (zadostAsync.ZadostInfo.AgendaZadostId == null)
 			{
-				text = GenerateAgendaZadostID();
-				((ZadostInfoType)zadostAbstract2.ZadostInfo).AgendaZadostId = text;
+				agendaZadostId = GenerateAgendaZadostID();
+				zadostAsync.ZadostInfo.AgendaZadostId = agendaZadostId;
 			}
 			else
 			{
-				text = ((ZadostInfoType)zadostAbstract2.ZadostInfo).AgendaZadostId;
+				agendaZadostId = zadostAsync.ZadostInfo.AgendaZadostId;
 			}
-			if (zadostAbstract2.ZadostInfo != null && ((ZadostInfoType)zadostAbstract2.ZadostInfo).CasZadosti == DateTime.MinValue)
+			if (zadostAsync.ZadostInfo != null && zadostAsync.ZadostInfo.CasZadosti == DateTime.MinValue)
 			{
-				((ZadostInfoType)zadostAbstract2.ZadostInfo).CasZadosti = DateTime.Now;
+				zadostAsync.ZadostInfo.CasZadosti = DateTime.Now;
 			}
-			return text;
+			return agendaZadostId;
 		}
 
 		private static string DoplnZadost_IszrZadostAbstractType(ZadostAbstractType zadostAbstract, ISZRConfiguration config)
 		{
 			if (zadostAbstract.ZadostInfo == null)
 			{
-				zadostAbstract.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr.Copy();
+				zadostAbstract.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
-			string text;
+			string agendaZadostId;
 			if (zadostAbstract.ZadostInfo.AgendaZadostId == null)
 			{
-				text = GenerateAgendaZadostID();
-				zadostAbstract.ZadostInfo.AgendaZadostId = text;
+				agendaZadostId = GenerateAgendaZadostID();
+				zadostAbstract.ZadostInfo.AgendaZadostId = agendaZadostId;
 			}
 			else
 			{
-				text = zadostAbstract.ZadostInfo.AgendaZadostId;
+				agendaZadostId = zadostAbstract.ZadostInfo.AgendaZadostId;
 			}
 			if (zadostAbstract.ZadostInfo != null && zadostAbstract.ZadostInfo.CasZadosti == DateTime.MinValue)
 			{
 				zadostAbstract.ZadostInfo.CasZadosti = DateTime.Now;
 			}
-			return text;
+			return agendaZadostId;
 		}
 
 		private static string DoplnZadost_ZadostAbstractType2(ZadostAbstractType2 zadostAbstractType, ISZRConfiguration config)
 		{
 			if (zadostAbstractType.ZadostInfo == null)
 			{
-				zadostAbstractType.ZadostInfo = (ZadostInfoType)config.ISZR_ZadostInfoIszr.Copy();
+				zadostAbstractType.ZadostInfo = config.ISZR_ZadostInfoIszr.Copy();
 			}
-			string text;
+			string agendaZadostId;
 			if (zadostAbstractType.ZadostInfo.AgendaZadostId == null)
 			{
-				text = GenerateAgendaZadostID();
-				zadostAbstractType.ZadostInfo.AgendaZadostId = text;
+				agendaZadostId = GenerateAgendaZadostID();
+				zadostAbstractType.ZadostInfo.AgendaZadostId = agendaZadostId;
 			}
 			else
 			{
-				text = zadostAbstractType.ZadostInfo.AgendaZadostId;
+				agendaZadostId = zadostAbstractType.ZadostInfo.AgendaZadostId;
 			}
 			if (zadostAbstractType.ZadostInfo != null && zadostAbstractType.ZadostInfo.CasZadosti == DateTime.MinValue)
 			{
 				zadostAbstractType.ZadostInfo.CasZadosti = DateTime.Now;
 			}
-			return text;
+			return agendaZadostId;
 		}
 		/// <summary>
 		/// A lowercase hyphenated GUID, e.g. "xxxxxxxx-xxxx-xxxx-xxxx-xxxxxxxxxxxx", 36 characters.

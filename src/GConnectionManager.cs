@@ -70,10 +70,9 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception ex)
             {
-                Logger.Error(ex, FormattableStringFactory.Create("POST to: {0} FAILED", new object[] { wsUrl }), new object[0]);
+                Logger.Error(ex, FormattableStringFactory.Create("POST to: {0} FAILED", wsUrl));
                 LogErrorToFile(wsUrl, clientCertificate, ex);
-                GException innerException = new GException(24700005, 24750005, ex, new object[] { wsUrl ?? "null", (clientCertificate == null) ? "null" : clientCertificate.GetSerialNumberString() });
-                throw innerException;
+                throw new GException(24700005, 24750005, ex, wsUrl ?? "null", (clientCertificate == null) ? "null" : clientCertificate.GetSerialNumberString());
             }
         }
 
@@ -97,7 +96,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception ex2)
             {
-                Logger.Error(ex2, FormattableStringFactory.Create("Cannot write ISZR error: {0} to file", new object[] { ex }), new object[0]);
+                Logger.Error(ex2, FormattableStringFactory.Create("Cannot write ISZR error: {0} to file", ex));
             }
         }
 
@@ -111,7 +110,7 @@ namespace Telvovio.Iszr.Server
             int ais = ExtractAis(requestObject);
             if (ais > -1)
             {
-                Logger.Debug((GLogString)"ZadostInfo.Ais={ais}", new object[] { ais });
+                Logger.Debug((GLogString)"ZadostInfo.Ais={ais}", ais);
 
                 // A client is created once per system number; each call hands it the JournalID of
                 // the request being sent.
@@ -121,10 +120,10 @@ namespace Telvovio.Iszr.Server
                 }
                 this.IszrSoapClientPool[ais].JournalID = this.JournalID;
 
-                Logger.Debug((GLogString)"FindIszrSoapClientByAIS: POOLED CLIENT", new object[0]);
+                Logger.Debug((GLogString)"FindIszrSoapClientByAIS: POOLED CLIENT");
                 return this.IszrSoapClientPool[ais];
             }
-            Logger.Debug((GLogString)"FindIszrSoapClientByAIS: Default CLIENT", new object[0]);
+            Logger.Debug((GLogString)"FindIszrSoapClientByAIS: Default CLIENT");
             return this.IszrSoapClientFactory(ISZRConfiguration.AISBindingRule.Default);
         }
 
@@ -143,7 +142,7 @@ namespace Telvovio.Iszr.Server
 
             if ((ais > -1) && (ISZRConfig.AISBindingRules != null))
             {
-                aisBindingRuleByAis = ((IEnumerable<ISZRConfiguration.AISBindingRule>)this.ISZRConfig.AISBindingRules).FirstOrDefault<ISZRConfiguration.AISBindingRule>(a => a.AIS == ais);
+                aisBindingRuleByAis = this.ISZRConfig.AISBindingRules.FirstOrDefault(a => a.AIS == ais);
             }
 
             if (aisBindingRuleByAis == null)
@@ -151,7 +150,7 @@ namespace Telvovio.Iszr.Server
                 aisBindingRuleByAis = ISZRConfiguration.AISBindingRule.Default;
             }
 
-            Logger.Debug((GLogString)"FindAISBindingRuleByRequest({Ais}) => {AisBindingRule}", new object[] { ais, aisBindingRuleByAis });
+            Logger.Debug((GLogString)"FindAISBindingRuleByRequest({Ais}) => {AisBindingRule}", ais, aisBindingRuleByAis);
             return aisBindingRuleByAis;
         }
 
@@ -181,7 +180,7 @@ namespace Telvovio.Iszr.Server
                 return iszrZadost3.ZadostInfo.Ais;
             }
 
-            Logger.Error((GLogString)"Unknown request type to extract AIS number: {AssemblyQualifiedName}", new object[] { request.GetType().AssemblyQualifiedName });
+            Logger.Error((GLogString)"Unknown request type to extract AIS number: {AssemblyQualifiedName}", request.GetType().AssemblyQualifiedName);
             return -1;
         }
 
@@ -227,8 +226,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception innerException)
             {
-                GException exception = new GException(24700017, 24750015, innerException, new object[0]);
-                throw exception;
+                throw new GException(24700017, 24750015, innerException);
             }
         }
 
@@ -248,7 +246,7 @@ namespace Telvovio.Iszr.Server
                 secret => secret.Secret,
                 () =>
                 {
-                    Logger.Error((GLogString)"Tajemství [gin_aib_psw] neexistuje - použije se hodnota parametru", new object[0]);
+                    Logger.Error((GLogString)"Tajemství [gin_aib_psw] neexistuje - použije se hodnota parametru");
                     return new GServerContext().GetConfiguration().GetDatabaseParameter("gin_aib_psw").Trim();
                 });
 
@@ -270,12 +268,12 @@ namespace Telvovio.Iszr.Server
 
                 if (this.ISZRConfig == null)
                 {
-                    throw new GArgumentNullException(24700032, 24750027, new object[0]);
+                    throw new GArgumentNullException(24700032, 24750027);
                 }
 
                 if (this.ISZRConfig.WS_UrlBase == null)
                 {
-                    throw new GArgumentNullException(24700033, 24750028, new object[0]);
+                    throw new GArgumentNullException(24700033, 24750028);
                 }
 
                 // Sync mode is resolved before the URL so that the query suffix matches the forced
@@ -292,13 +290,12 @@ namespace Telvovio.Iszr.Server
                         appLogic.GetISZRWsCode(), syncMode ? "sync" : "async");
                 }
 
-                Logger.Debug((GLogString)"Sestavená url pro ISZR[{Type}]: {WsUrl} ({SyncMode})", new object[] { appLogic.GetType().Name, format, syncMode });
+                Logger.Debug((GLogString)"Sestavená url pro ISZR[{Type}]: {WsUrl} ({SyncMode})", appLogic.GetType().Name, format, syncMode);
                 return format;
             }
             catch (Exception innerException)
             {
-                GException exception = new GException(24700018, 24750016, innerException, new object[0]);
-                throw exception;
+                throw new GException(24700018, 24750016, innerException);
             }
         }
 
@@ -349,7 +346,7 @@ namespace Telvovio.Iszr.Server
 
             // A client certificate is looked up only without the gateway. With the gateway,
             // authentication relies on the network credentials.
-            if (!((GAppLogicExternalConfiguration)ISZRConfig).AIB_Enabled)
+            if (!ISZRConfig.AIB_Enabled)
             {
                 certificate = GWinCertStorage.FindX509Certificate2(this.ISZRConfig.WS_CertHash);
             }
@@ -377,16 +374,16 @@ namespace Telvovio.Iszr.Server
             // gets an empty version string.
             if (this.ISZRConfig.WS_FakeResponseFile == null)
             {
-                Logger.Info((GLogString)"Odesílám SOAP-ISZR data({Length}) => {Url}", new object[] { soapData.Length, wsUrl });
+                Logger.Info((GLogString)"Odesílám SOAP-ISZR data({Length}) => {Url}", soapData.Length, wsUrl);
                 // The callback records the revision header from the response so it can be stored
                 // in the journal after parsing.
                 content = this.SendIszrWsData(soapRequest, soapData, wsUrl, appLogic, certificate, this.ISZRConfig.SecurityProtocol,
-                    ((GAppLogicExternalConfiguration)ISZRConfig).AIB_Enabled ? new GAibRequestTenant(appLogic) : null, ((WebResponse response) => { aibVersion = TryGetAibVersion(response); }));
+                    ISZRConfig.AIB_Enabled ? new GAibRequestTenant(appLogic) : null, ((WebResponse response) => { aibVersion = TryGetAibVersion(response); }));
                 AuditOdpoved_FILESYSTEM(content, certificate, wsUrl);
             }
             else
             {
-                Logger.Debug((GLogString)"Načítám data ze souboru", new object[0]);
+                Logger.Debug((GLogString)"Načítám data ze souboru");
                 content = File.ReadAllText(this.ISZRConfig.WS_FakeResponseFile, Encoding.UTF8);
             }
 
@@ -415,7 +412,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception e)
             {
-                Logger.Error(e, (GLogString)"Cannot extract Revize from ISZR-response", new object[0]);
+                Logger.Error(e, (GLogString)"Cannot extract Revize from ISZR-response");
             }
 
             return "---";
@@ -432,7 +429,7 @@ namespace Telvovio.Iszr.Server
             try
             {
                 DateTime now = DateTime.Now;
-                string path = string.Format("{0}{1}{2}_{3}_{4}.xml", new object[] { "ISZR", now.ToString(".yyMMdd.HHmmss.ffff."), messageType, now.ToFileTimeUtc(), Thread.CurrentThread.ManagedThreadId });
+                string path = string.Format("{0}{1}{2}_{3}_{4}.xml", "ISZR", now.ToString(".yyMMdd.HHmmss.ffff."), messageType, now.ToFileTimeUtc(), Thread.CurrentThread.ManagedThreadId);
 
                 if (!Directory.Exists(this.ISZRConfig.LOG_Directory))
                 {
@@ -443,8 +440,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception innerException)
             {
-                GException exception = new GException(24700016, 24750014, innerException, new object[0]);
-                throw exception;
+                throw new GException(24700016, 24750014, innerException);
             }
         }
 
@@ -524,8 +520,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception ex)
             {
-                GException exception = new GException(24700010, 24750008, ex, new object[0]);
-                throw exception;
+                throw new GException(24700010, 24750008, ex);
             }
         }
 
@@ -555,8 +550,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception ex)
             {
-                GException exception = new GException(24700020, 24750022, ex, new object[] { fullFileName ?? "null" });
-                throw exception;
+                throw new GException(24700020, 24750022, ex, fullFileName ?? "null");
             }
 
             try
@@ -593,8 +587,7 @@ namespace Telvovio.Iszr.Server
             }
             catch (Exception ex)
             {
-                GException exception = new GException(24700011, 24750009, ex, new object[0]);
-                throw exception;
+                throw new GException(24700011, 24750009, ex);
             }
         }
     }

@@ -38,7 +38,7 @@ namespace Telvovio.Iszr.Server
 
         public ISZRConfiguration CreateISZRGINISConfiguration()
         {
-            ISZRConfiguration configuration = new ISZRConfiguration
+            ISZRConfiguration iszrGINISConfiguration = new ISZRConfiguration
             {
                 ISZR_ZadostInfoIszr = new ZadostInfoIszrType
                 {
@@ -59,7 +59,6 @@ namespace Telvovio.Iszr.Server
                 SendSoapAction = false
             };
 
-            ISZRConfiguration iszrGINISConfiguration = configuration;
             // A non-empty gin_aib_url switches to the gateway and replaces the base URL. A licence
             // certificate is required for this, or a non-fatal exception is thrown.
             if (base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_aib_url", "").Trim() != "")
@@ -86,10 +85,10 @@ namespace Telvovio.Iszr.Server
             // added to database logging.
             if (base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_logws", "") != "")
             {
-                string str2 = base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_logws", "");
-                str2 = str2.Replace("@(faze)", base.ServerContext.GetApplicationInfo().Faze.ToString());
-                str2 = str2.Replace("@(ginis)", base.ServerContext.GetConfiguration().GinisPath);
-                iszrGINISConfiguration.LOG_Directory = str2;
+                string logDirectory = base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_logws", "");
+                logDirectory = logDirectory.Replace("@(faze)", base.ServerContext.GetApplicationInfo().Faze.ToString());
+                logDirectory = logDirectory.Replace("@(ginis)", base.ServerContext.GetConfiguration().GinisPath);
+                iszrGINISConfiguration.LOG_Directory = logDirectory;
                 iszrGINISConfiguration.LOG_Facilities |= IszrLogFacilities.File;
             }
 
@@ -98,8 +97,7 @@ namespace Telvovio.Iszr.Server
             // the system default is used.
             if (base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_prot", "") != "")
             {
-                int num = base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_prot", (int)SecurityProtocolType.SystemDefault);
-                iszrGINISConfiguration.SecurityProtocol = (SecurityProtocolType)num;
+                iszrGINISConfiguration.SecurityProtocol = (SecurityProtocolType)base.ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_prot", (int)SecurityProtocolType.SystemDefault);
             }
             return iszrGINISConfiguration;
         }

@@ -20,9 +20,9 @@ namespace Telvovio.Iszr.Server
 			// and SOAP action.
 			GIszrAsyncOdpovedZFronty gIszrAsyncOdpovedZFronty = this.CreateChildLogic<GIszrAsyncOdpovedZFronty>();
 			LOG.Trace("IszrAsyncOdpovedZFrontyParsed.1");
-			IszrAsyncOdpovedZFrontyResponseType parsed = gIszrAsyncOdpovedZFronty.IszrAsyncOdpovedZFronty(parametry);
+			IszrAsyncOdpovedZFrontyResponseType response = gIszrAsyncOdpovedZFronty.IszrAsyncOdpovedZFronty(parametry);
 			LOG.Trace("IszrAsyncOdpovedZFrontyParsed.2");
-			IszrAsyncOdpovedZFrontyResponseTypeGINIS result = IszrAsyncOdpovedZFrontyParsed_Internal(parsed);
+			IszrAsyncOdpovedZFrontyResponseTypeGINIS result = IszrAsyncOdpovedZFrontyParsed_Internal(response);
 			LOG.Trace("IszrAsyncOdpovedZFrontyParsed.3");
 			return result;
 		}
@@ -57,14 +57,14 @@ namespace Telvovio.Iszr.Server
 				// rethrown wrapped, so the caller never receives this partial object.
 				frontyResponseTypeGinis.IszrResult = iszrResult;
 				if (iszrResult == null)
-					throw new GException(24700013, 24750011, Array.Empty<object>());
+					throw new GException(24700013, 24750011);
 				if (iszrResult.OdpovedInfo == null)
-					throw new GException(24700014, 24750012, Array.Empty<object>());
-				if (((OdpovedInfoType)iszrResult.OdpovedInfo).Status == null)
-					throw new GException(24700015, 24750013, Array.Empty<object>());
+					throw new GException(24700014, 24750012);
+				if (iszrResult.OdpovedInfo.Status == null)
+					throw new GException(24700015, 24750013);
 				// The payload is parsed only when the result is not ISZRKo. On ISZRKo,
 				// ObjectResults stays unset.
-				if (((OdpovedInfoType)iszrResult.OdpovedInfo).Status.VysledekKod != VysledekKodType.ISZRKo)
+				if (iszrResult.OdpovedInfo.Status.VysledekKod != VysledekKodType.ISZRKo)
 				{
 					AsyncDotazDataResponseType dotazDataResponseType = null;
 					if (iszrResult != null && iszrResult.IszrOdpoved != null && iszrResult.IszrOdpoved.IszrAsyncOdpovedZFrontyDataResponse != null && iszrResult.IszrOdpoved.IszrAsyncOdpovedZFrontyDataResponse.Item != null)
@@ -79,11 +79,11 @@ namespace Telvovio.Iszr.Server
 						{
 							try
 							{
-								((object[])frontyResponseTypeGinis.ObjectResults)[index] = GIszrAsyncOdpovedZFrontyGINIS.DeserializeISZRXmlElement(dotazDataResponseType.Any[index]);
+								frontyResponseTypeGinis.ObjectResults[index] = GIszrAsyncOdpovedZFrontyGINIS.DeserializeISZRXmlElement(dotazDataResponseType.Any[index]);
 							}
 							catch (Exception ex)
 							{
-								((object[])frontyResponseTypeGinis.ObjectResults)[index] = ex;
+								frontyResponseTypeGinis.ObjectResults[index] = ex;
 							}
 						}
 					}

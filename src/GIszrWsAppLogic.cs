@@ -45,8 +45,8 @@ namespace Telvovio.Iszr.Server
         protected T CreateChildLogic<T>() where T : GIszrWsAppLogic, new()
         {
             var logic = new T();
-            if (IszrConfig != null) ((GIszrWsAppLogic)logic).SetConfig(IszrConfig);
-            ((GIszrWsAppLogic)logic).SetCallLogConfig(IszrCallLogConfig);
+            if (IszrConfig != null) logic.SetConfig(IszrConfig);
+            logic.SetCallLogConfig(IszrCallLogConfig);
 
             return logic;
         }
@@ -55,13 +55,13 @@ namespace Telvovio.Iszr.Server
         #region IConfigurableISZR
 
         public void SetConfig(ISZRConfiguration iszrConfig) => 
-            IszrConfig = Check24700029(iszrConfig);
+            IszrConfig = CheckLogDirectory(iszrConfig);
 
         /// <summary>
         /// iszrConfig must not be null. If SOAP_CLIENT logging is requested without LOG_Directory,
         /// XOR clears only that flag and keeps the other facilities.
         /// </summary>
-        private ISZRConfiguration Check24700029(ISZRConfiguration iszrConfig)
+        private ISZRConfiguration CheckLogDirectory(ISZRConfiguration iszrConfig)
         {
             //hlásíme jen tehdy, když je nastaven flag ale není nastavena cesta
             if ((iszrConfig.LOG_Facilities & IszrLogFacilities.SOAP_CLIENT) == IszrLogFacilities.SOAP_CLIENT && string.IsNullOrEmpty(iszrConfig.LOG_Directory))
