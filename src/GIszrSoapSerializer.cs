@@ -95,8 +95,7 @@ namespace Telvovio.Iszr.Server
                 using (StringReader sr     = new StringReader(responseXmlSubString))
                 {
                     var serializer         = GSerializerFactory.GetXmlSerializer(responseType);
-                    var responseSerialized = serializer.Deserialize(sr);
-                    return responseSerialized;
+                    return serializer.Deserialize(sr);
                 }
             }
             catch (GIszrSOAPException)

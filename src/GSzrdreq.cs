@@ -223,7 +223,7 @@ namespace Telvovio.Iszr.Server
                     }
                     else if (vysledekDetail.Prijemce.Item is SystemTypeRegistr)
                     {
-                        prijemce = ((SystemTypeRegistr)vysledekDetail.Prijemce.Item).ToString();
+                        prijemce = vysledekDetail.Prijemce.Item.ToString();
                     }
                     else if (vysledekDetail.Prijemce.Item is string)
                     {
@@ -239,7 +239,7 @@ namespace Telvovio.Iszr.Server
                     }
                     else if (vysledekDetail.Puvodce.Item is SystemTypeRegistr)
                     {
-                        puvodce = ((SystemTypeRegistr)vysledekDetail.Puvodce.Item).ToString();
+                        puvodce = vysledekDetail.Puvodce.Item.ToString();
                     }
                     else if (vysledekDetail.Puvodce.Item is string)
                     {

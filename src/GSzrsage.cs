@@ -79,12 +79,11 @@ namespace Telvovio.Iszr.Server
                     SeznamUdaju = "AgendaKodNazev Cinnosti"
                 }
             };
-            RppVypisAgendu6Type req = request;
-            RppVypisAgendu6ResponseType resp = ws.IszrRppVypisAgendu6(req);
+            RppVypisAgendu6ResponseType resp = ws.IszrRppVypisAgendu6(request);
             if (resp.RppOdpoved != null)
             {
                 m_sErrInfoTxt = "OK ale není naplněno výsledné pole";
-                if (resp.RppOdpoved.RppVypisAgendu6DataResponse != null && resp.RppOdpoved.RppVypisAgendu6DataResponse != null)
+                if (resp.RppOdpoved.RppVypisAgendu6DataResponse != null)
                 {
                     response = resp.RppOdpoved.RppVypisAgendu6DataResponse;
                     m_sErrInfoTxt = "OK";
@@ -137,8 +136,7 @@ namespace Telvovio.Iszr.Server
                     SeznamUdaju = "RPPCti AgendaKodNazev Cinnosti"
                 }
             };
-            RppVypisSeznamPusobnostiOvm3Type req = request;
-            RppVypisSeznamPusobnostiOvm3ResponseType resp = ws.IszrRppVypisSeznamPusobnostiOvm3(req);
+            RppVypisSeznamPusobnostiOvm3ResponseType resp = ws.IszrRppVypisSeznamPusobnostiOvm3(request);
             if (resp.RppOdpoved != null)
             {
                 m_sErrInfoTxt = "OK ale není naplněno výsledné pole";

@@ -63,14 +63,14 @@ namespace Telvovio.Iszr.Server
             GDateTime dat = GetServerDateTime().AddMonths(-2);
             foreach (DataRow row in dataView)
             {
-                GSzrsagrDataSet.SeznamRow ra = (GSzrsagrDataSet.SeznamRow)row;
+                GSzrsagrDataSet.SeznamRow roleRow = (GSzrsagrDataSet.SeznamRow)row;
 
-                if (ra.aktivita == (Int16)100 && ra.aktivita_szrsaro == (Int16)100 && ra.dat_zmena > dat &&
-                      ra.seznam_udaju != null && !ra.seznam_udaju.IsNullOrEmpty &&
-                      ra.seznam_udaju.ToString().Trim().Length >= seznamUdajuRob.Length)
+                if (roleRow.aktivita == 100 && roleRow.aktivita_szrsaro == 100 && roleRow.dat_zmena > dat &&
+                      roleRow.seznam_udaju != null && !roleRow.seznam_udaju.IsNullOrEmpty &&
+                      roleRow.seznam_udaju.ToString().Trim().Length >= seznamUdajuRob.Length)
                 {
-                    result = ra.agendova_role;
-                    seznamUdajuRob = ra.seznam_udaju.Trim();
+                    result = roleRow.agendova_role;
+                    seznamUdajuRob = roleRow.seznam_udaju.Trim();
                 }
             }
             return result;
@@ -172,16 +172,16 @@ namespace Telvovio.Iszr.Server
 
         public string MergeSeznamUdaju(string seznamUdajuGinis, PolozkaType[] seznamUdajuSzr)
         {
-            string s1 = "";
-            foreach (string s in seznamUdajuGinis.Split(' '))
+            string seznamUdaju = "";
+            foreach (string udaj in seznamUdajuGinis.Split(' '))
             {
                 foreach (PolozkaType pol in seznamUdajuSzr)
                 {
-                    if (s.ToLower() == pol.KodIszr.ToString().ToLower())
-                        s1 += s + " ";
+                    if (udaj.ToLower() == pol.KodIszr.ToString().ToLower())
+                        seznamUdaju += udaj + " ";
                 }
             }
-            return s1.Trim();
+            return seznamUdaju.Trim();
         }
 
         [DebuggerNonUserCode]

@@ -42,9 +42,7 @@ namespace Telvovio.Iszr.Server
 			sSelect += " FROM vas.szrspol szrspol WHERE ";
 			GWhereBuilder where = this.VytvorWhere("szrspol", filters);
 
-			GInt32 ret = (GInt32)(Database.SQL.SelectCount(sSelect + where.Where));
-
-			return ret;
+			return Database.SQL.SelectCount(sSelect + where.Where);
 		}
 
 		public void Trans_Commit_CreateSzrspolRow(GInt32 ais, GString agenda, GString agendovaRole, GString polozka_kod_rpp, GString polozka_kod_iszr, GString polozka_txt, GInt16 aktivita)
@@ -162,8 +160,7 @@ namespace Telvovio.Iszr.Server
         {
             this.m_sErrInfoTxt = "";
             PolozkaType[] polozky = null;
-            GISZRConfigurationFactory fact = new GISZRConfigurationFactory();
-            ISZRConfiguration config = fact.CreateISZRGINISConfiguration();
+            ISZRConfiguration config = new GISZRConfigurationFactory().CreateISZRGINISConfiguration();
             GIszrVypisOpravneniPolozky request = new GIszrVypisOpravneniPolozky();
             request.SetConfig(config);
             config.ISZR_ZadostInfoIszr.DuvodUcel = "Načtení položek do databáze [" + agenda.Trim() + "][" + role.Trim() + "]";
@@ -204,7 +201,7 @@ namespace Telvovio.Iszr.Server
             IszrVypisOpravneniPolozkyResponseType response = request.IszrVypisOpravneniPolozky(vypisRequest);
 
             VytvorErrTxt(role, response.OdpovedInfo, response.IszrOdpoved?.IszrVypisOpravneniPolozkyDataResponse?.IszrAplikacniStatus);
-            if (response.IszrOdpoved != null && response.IszrOdpoved != null &&
+            if (response.IszrOdpoved != null &&
                 response.IszrOdpoved.IszrVypisOpravneniPolozkyDataResponse != null &&
                 response.IszrOdpoved.IszrVypisOpravneniPolozkyDataResponse.Polozka != null &&
                 response.IszrOdpoved.IszrVypisOpravneniPolozkyDataResponse.Polozka.Length > 0)
@@ -233,7 +230,6 @@ namespace Telvovio.Iszr.Server
                 }
                 polozky = _polozky;
                 GSzrsagr szrsagrLogic = new GSzrsagr();
-                GSzrsage szrsageLogic = new GSzrsage();
                 this.UlozSeznamUdajuProAgenduARoli(ais, agenda, role, _polozky, true);
                 szrsagrLogic.UlozSeznamUdajuRob(agenda, role, _polozky, true);
                 szrsagrLogic.UlozSeznamUdajuRos(agenda, role, _polozky, true);
