@@ -190,18 +190,18 @@ namespace Telvovio.Iszr.Server
         /// </summary>
         private string GetWsSoapAction(GIszrWsAppLogic appLogic)
         {
-            string str = "\"\"";
+            string soapAction = "\"\"";
             if (ISZRConfig.SendSoapAction)
             {
                 ISZRSoapActionAttribute iszrSoapActionAttribute = appLogic.FindAttribute<ISZRSoapActionAttribute>();
 
                 if (iszrSoapActionAttribute != null)
                 {
-                    str = iszrSoapActionAttribute.SoapAction;
+                    soapAction = iszrSoapActionAttribute.SoapAction;
                 }
             }
 
-            return str;
+            return soapAction;
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Telvovio.Iszr.Server
         {
             try
             {
-                string format = "";
+                string wsUrl = "";
 
                 if (this.ISZRConfig == null)
                 {
@@ -282,16 +282,16 @@ namespace Telvovio.Iszr.Server
 
                 if (!this.ISZRConfig.AIB_Enabled)
                 {
-                    format = string.Format(@"{0}/{1}?{2}", this.ISZRConfig.WS_UrlBase.TrimEnd(new char[] { '/' }), appLogic.GetISZRWsCode(), syncMode ? "sync" : "async");
+                    wsUrl = string.Format(@"{0}/{1}?{2}", this.ISZRConfig.WS_UrlBase.TrimEnd(new char[] { '/' }), appLogic.GetISZRWsCode(), syncMode ? "sync" : "async");
                 }
                 else
                 {
-                    format = string.Format(@"{0}/iszr/publikace/{1}.asmx?{2}", this.ISZRConfig.WS_UrlBase.TrimEnd(new char[] { '/' }),
+                    wsUrl = string.Format(@"{0}/iszr/publikace/{1}.asmx?{2}", this.ISZRConfig.WS_UrlBase.TrimEnd(new char[] { '/' }),
                         appLogic.GetISZRWsCode(), syncMode ? "sync" : "async");
                 }
 
-                Logger.Debug((GLogString)"Sestavená url pro ISZR[{Type}]: {WsUrl} ({SyncMode})", appLogic.GetType().Name, format, syncMode);
-                return format;
+                Logger.Debug((GLogString)"Sestavená url pro ISZR[{Type}]: {WsUrl} ({SyncMode})", appLogic.GetType().Name, wsUrl, syncMode);
+                return wsUrl;
             }
             catch (Exception innerException)
             {
@@ -387,14 +387,14 @@ namespace Telvovio.Iszr.Server
                 content = File.ReadAllText(this.ISZRConfig.WS_FakeResponseFile, Encoding.UTF8);
             }
 
-            Tresponse local = (Tresponse)this.SoapSerializer.ParseSOAPResponse(content, typeof(Tresponse), wsUrl);
+            Tresponse soapResponse = (Tresponse)this.SoapSerializer.ParseSOAPResponse(content, typeof(Tresponse), wsUrl);
             JournalWriter.OK(JournalID, 0, string.Empty, aibVersion);
             if (this.ISZRConfig.WS_FakeResponseFile == null)
             {
-                AuditOdpoved_GINIS(local);
+                AuditOdpoved_GINIS(soapResponse);
             }
 
-            return local;
+            return soapResponse;
         }
 
         /// <summary>

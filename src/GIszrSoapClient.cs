@@ -96,14 +96,14 @@ namespace Telvovio.Iszr.Server
                 Logger.Error(webEx.ToString());
 
                 // Detect even error response from the backend side as we are including raw response from the AIS
-                HttpWebResponse bugResponse = webEx.Response as HttpWebResponse;
+                HttpWebResponse errorResponse = webEx.Response as HttpWebResponse;
                 // Only an HttpWebResponse counts here. Its body, such as a SOAP fault, is
                 // journaled with the HTTP status and returned to the caller as a normal result.
-                if (bugResponse != null)
+                if (errorResponse != null)
                     using (Stream dataStream   = webEx.Response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(dataStream, Encoding.UTF8))
                     {
-                        JournalWriter.Error(JournalID, (int)bugResponse.StatusCode, "Chyba v ISZR-odpovědi");
+                        JournalWriter.Error(JournalID, (int)errorResponse.StatusCode, "Chyba v ISZR-odpovědi");
                         return reader.ReadToEnd(); // response
                     }
 

@@ -52,7 +52,7 @@ namespace Telvovio.Iszr.Server
         }
 
         #endregion
-        #region IConfigurableISZR
+        #region IGISZRConfigurable
 
         public void SetConfig(ISZRConfiguration iszrConfig) => 
             IszrConfig = CheckLogDirectory(iszrConfig);
