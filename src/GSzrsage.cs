@@ -44,10 +44,9 @@ namespace Telvovio.Iszr.Server
         public RppVypisAgendu6DataResponseType Trans_Commit_GIszrRppVypisAgendu6(ISZRConfiguration l_oIszrConfiguration, GString agenda)
         {
             RppVypisAgendu6DataResponseType response = null;
-            GISZRConfigurationFactory factory = new GISZRConfigurationFactory();
             if (l_oIszrConfiguration == null)
             {
-                l_oIszrConfiguration = factory.CreateISZRGINISConfiguration();
+                l_oIszrConfiguration = new GISZRConfigurationFactory().CreateISZRGINISConfiguration();
             }
             if (ServerContext.GetConfiguration().GetDatabaseParameter("gin_iszr_logws", "") != "")
             {
@@ -100,10 +99,9 @@ namespace Telvovio.Iszr.Server
         {
 
             PusobnostVAgendeType[] response = null;
-            GISZRConfigurationFactory factory = new GISZRConfigurationFactory();
             if (l_oIszrConfiguration == null)
             {
-                l_oIszrConfiguration = factory.CreateISZRGINISConfiguration();
+                l_oIszrConfiguration = new GISZRConfigurationFactory().CreateISZRGINISConfiguration();
             }
             GIszrRppVypisSeznamPusobnostiOvm3 ws = new GIszrRppVypisSeznamPusobnostiOvm3();
 
